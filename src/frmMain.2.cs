@@ -6,7 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using Excel;
+using ExcelDataReader;
 using System.Diagnostics;
 using System.Drawing.Imaging;
 
@@ -120,7 +120,7 @@ namespace ConvertPowerpointToEXE4dots
             Properties.Settings.Default.MaxReadingMinutes = (int)nudMaxReadingMinutes.Value;
             Properties.Settings.Default.MaxReadingSeconds = (int)nudMaxReadingSeconds.Value;
             Properties.Settings.Default.MaxPrintTimes = chkMaximumPrintTimes.Checked;
-            Properties.Settings.Default.MaxViewTimes = chkMaximumReadingTime.Checked;
+            Properties.Settings.Default.MaxViewTimes = chkMaximumViewTimes.Checked;
             Properties.Settings.Default.MaxReading = chkMaximumReadingTime.Checked;
             Properties.Settings.Default.ExpireAfterTime = chkExpireAfter.Checked;
             Properties.Settings.Default.ExpireAfterTimeDays = (int)nudExpireAfterDays.Value;

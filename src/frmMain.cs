@@ -114,7 +114,7 @@ namespace ConvertPowerpointToEXE4dots
             Settings.Default.MaxReadingMinutes = (int)nudMaxReadingMinutes.Value;
             Settings.Default.MaxReadingSeconds = (int)nudMaxReadingSeconds.Value;
             Settings.Default.MaxPrintTimes = chkMaximumPrintTimes.Checked;
-            Settings.Default.MaxViewTimes = chkMaximumReadingTime.Checked;
+            Settings.Default.MaxViewTimes = chkMaximumViewTimes.Checked;
             Settings.Default.MaxReading = chkMaximumReadingTime.Checked;
             Settings.Default.ExpireAfterTime = chkExpireAfter.Checked;
             Settings.Default.ExpireAfterTimeDays = (int)nudExpireAfterDays.Value;
@@ -462,10 +462,10 @@ namespace ConvertPowerpointToEXE4dots
                 return;
 
             Process p = new Process();
-            // The System folder's parent is the Windows folder, e.g. C:\Windows\System32 gives
+            // The Windows folder comes from windir, e.g. C:\Windows gives
             // C:\Windows\Microsoft.NET\Framework\.
-            string net20Path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.System);
-            net20Path = System.IO.Path.GetDirectoryName(net20Path) + @"\Microsoft.NET\Framework\";
+            string net20Path = System.Environment.GetEnvironmentVariable("windir");
+            net20Path = net20Path + @"\Microsoft.NET\Framework\";
             string msbuildpath = net20Path + @"v2.0.50727\MSBuild.exe";
             if (System.IO.File.Exists(msbuildpath) == false)
             {
