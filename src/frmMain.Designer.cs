@@ -319,32 +319,34 @@ namespace ConvertPowerpointToEXE4dots
             this.colFullFilePath.DataPropertyName = "fullfilepath";
             this.colFullFilePath.HeaderText = "Full Path";
             this.colFullFilePath.Name = "colFullFilePath";
-            this.tabControl1.Controls.Add(this.tabOutput);
-            this.tabControl1.Controls.Add(this.tabSlideshow);
-            this.tabControl1.Controls.Add(this.tabMusic);
-            this.tabControl1.Controls.Add(this.tabProtection);
-            this.tabControl1.Controls.Add(this.tabRestrictions);
-            this.tabControl1.Controls.Add(this.tabLogo);
-            this.tabControl1.Controls.Add(this.tabWatermark);
-            this.tabControl1.Controls.Add(this.tabBranding);
+            this.tabControl1.Controls.AddRange(new Control[] {
+            this.tabOutput,
+            this.tabSlideshow,
+            this.tabMusic,
+            this.tabProtection,
+            this.tabRestrictions,
+            this.tabLogo,
+            this.tabWatermark,
+            this.tabBranding});
             this.tabControl1.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
             this.tabControl1.Location = new Point(8, 244);
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new Size(804, 368);
-            this.tabOutput.Controls.Add(this.label1);
-            this.tabOutput.Controls.Add(this.cmbOutputDir);
-            this.tabOutput.Controls.Add(this.btnChangeFolder);
-            this.tabOutput.Controls.Add(this.btnOpenFolder);
-            this.tabOutput.Controls.Add(this.btnChangeFolder1);
-            this.tabOutput.Controls.Add(this.btnOpenFolder1);
-            this.tabOutput.Controls.Add(this.label2);
-            this.tabOutput.Controls.Add(this.txtEXEFilename);
-            this.tabOutput.Controls.Add(this.chkZIPSlideshow);
-            this.tabOutput.Controls.Add(this.chkEmailSlideshow);
-            this.tabOutput.Controls.Add(this.chkKeepCreationDate);
-            this.tabOutput.Controls.Add(this.chkKeepLastModificationDate);
-            this.tabOutput.Controls.Add(this.chkUACAdmin);
-            this.tabOutput.Controls.Add(this.chkPreventModification);
+            this.tabOutput.Controls.AddRange(new Control[] {
+            this.label1,
+            this.cmbOutputDir,
+            this.btnChangeFolder,
+            this.btnOpenFolder,
+            this.btnChangeFolder1,
+            this.btnOpenFolder1,
+            this.label2,
+            this.txtEXEFilename,
+            this.chkZIPSlideshow,
+            this.chkEmailSlideshow,
+            this.chkKeepCreationDate,
+            this.chkKeepLastModificationDate,
+            this.chkUACAdmin,
+            this.chkPreventModification});
             this.tabOutput.Padding = new Padding(3);
             this.tabOutput.Text = "Output";
             this.tabOutput.UseVisualStyleBackColor = true;
@@ -393,30 +395,31 @@ namespace ConvertPowerpointToEXE4dots
             this.chkPreventModification.AutoSize = true;
             this.chkPreventModification.Location = new Point(10, 235);
             this.chkPreventModification.Text = "Prevent Modification";
-            this.tabSlideshow.Controls.Add(this.label3);
-            this.tabSlideshow.Controls.Add(this.nudStayDuration);
-            this.tabSlideshow.Controls.Add(this.label4);
-            this.tabSlideshow.Controls.Add(this.nudEffectDuration);
-            this.tabSlideshow.Controls.Add(this.label5);
-            this.tabSlideshow.Controls.Add(this.cmbImageTransition);
-            this.tabSlideshow.Controls.Add(this.label6);
-            this.tabSlideshow.Controls.Add(this.cmbImageAlign);
-            this.tabSlideshow.Controls.Add(this.label7);
-            this.tabSlideshow.Controls.Add(this.cmbSizeMode);
-            this.tabSlideshow.Controls.Add(this.label8);
-            this.tabSlideshow.Controls.Add(this.txtWindowTitle);
-            this.tabSlideshow.Controls.Add(this.btnBackgroundColor);
-            this.tabSlideshow.Controls.Add(this.label9);
-            this.tabSlideshow.Controls.Add(this.chkLoopSlideshow);
-            this.tabSlideshow.Controls.Add(this.chkShowFullScreen);
-            this.tabSlideshow.Controls.Add(this.chkRotateEXIF);
-            this.tabSlideshow.Controls.Add(this.chkHideCursor);
-            this.tabSlideshow.Controls.Add(this.chkExitMouse);
-            this.tabSlideshow.Controls.Add(this.chkImageSizeAsIs);
-            this.tabSlideshow.Controls.Add(this.chkWidth);
-            this.tabSlideshow.Controls.Add(this.nudWidth);
-            this.tabSlideshow.Controls.Add(this.chkHeight);
-            this.tabSlideshow.Controls.Add(this.nudHeight);
+            this.tabSlideshow.Controls.AddRange(new Control[] {
+            this.label3,
+            this.nudStayDuration,
+            this.label4,
+            this.nudEffectDuration,
+            this.label5,
+            this.cmbImageTransition,
+            this.label6,
+            this.cmbImageAlign,
+            this.label7,
+            this.cmbSizeMode,
+            this.label8,
+            this.txtWindowTitle,
+            this.btnBackgroundColor,
+            this.label9,
+            this.chkLoopSlideshow,
+            this.chkShowFullScreen,
+            this.chkRotateEXIF,
+            this.chkHideCursor,
+            this.chkExitMouse,
+            this.chkImageSizeAsIs,
+            this.chkWidth,
+            this.nudWidth,
+            this.chkHeight,
+            this.nudHeight});
             this.tabSlideshow.Padding = new Padding(3);
             this.tabSlideshow.Text = "Slideshow";
             this.tabSlideshow.UseVisualStyleBackColor = true;
@@ -520,14 +523,15 @@ namespace ConvertPowerpointToEXE4dots
             this.nudHeight.Size = new Size(80, 20);
             this.nudHeight.Maximum = 10000;
             this.nudHeight.Minimum = 1;
-            this.tabMusic.Controls.Add(this.label10);
-            this.tabMusic.Controls.Add(this.cmbBackgroundMusic);
-            this.tabMusic.Controls.Add(this.btnBrowseBackgroundMusic);
-            this.tabMusic.Controls.Add(this.btnBrowseBackgroundMusic1);
-            this.tabMusic.Controls.Add(this.label11);
-            this.tabMusic.Controls.Add(this.cmbVolume);
-            this.tabMusic.Controls.Add(this.chkLookBackgroundMusic);
-            this.tabMusic.Controls.Add(this.chkExtendVideoAudio);
+            this.tabMusic.Controls.AddRange(new Control[] {
+            this.label10,
+            this.cmbBackgroundMusic,
+            this.btnBrowseBackgroundMusic,
+            this.btnBrowseBackgroundMusic1,
+            this.label11,
+            this.cmbVolume,
+            this.chkLookBackgroundMusic,
+            this.chkExtendVideoAudio});
             this.tabMusic.Padding = new Padding(3);
             this.tabMusic.Text = "Background Music";
             this.tabMusic.UseVisualStyleBackColor = true;
@@ -561,30 +565,31 @@ namespace ConvertPowerpointToEXE4dots
             this.chkExtendVideoAudio.AutoSize = true;
             this.chkExtendVideoAudio.Location = new Point(10, 100);
             this.chkExtendVideoAudio.Text = "Extend Slideshow to Music Length";
-            this.tabProtection.Controls.Add(this.chkAskForPassword);
-            this.tabProtection.Controls.Add(this.txtAskForPassword);
-            this.tabProtection.Controls.Add(this.chkShowPassword);
-            this.tabProtection.Controls.Add(this.chkEncryptImages);
-            this.tabProtection.Controls.Add(this.chkMaximumViewTimes);
-            this.tabProtection.Controls.Add(this.nudMaximumViewTimes);
-            this.tabProtection.Controls.Add(this.chkMaximumPrintTimes);
-            this.tabProtection.Controls.Add(this.nudMaximumPrintTimes);
-            this.tabProtection.Controls.Add(this.chkMaximumReadingTime);
-            this.tabProtection.Controls.Add(this.nudMaxReadingHours);
-            this.tabProtection.Controls.Add(this.nudMaxReadingMinutes);
-            this.tabProtection.Controls.Add(this.nudMaxReadingSeconds);
-            this.tabProtection.Controls.Add(this.chkExpireAfter);
-            this.tabProtection.Controls.Add(this.nudExpireAfterDays);
-            this.tabProtection.Controls.Add(this.nudExpireAfterHours);
-            this.tabProtection.Controls.Add(this.nudExpireAfterMinutes);
-            this.tabProtection.Controls.Add(this.nudExpireAfterSeconds);
-            this.tabProtection.Controls.Add(this.chkAllowViewFullscreen);
-            this.tabProtection.Controls.Add(this.chkAllowCopyScreen);
-            this.tabProtection.Controls.Add(this.chkAllowSaveImage);
-            this.tabProtection.Controls.Add(this.chkAllowViewDocumentProperties);
-            this.tabProtection.Controls.Add(this.chkAllowPrint);
-            this.tabProtection.Controls.Add(this.chkAllowExportImages);
-            this.tabProtection.Controls.Add(this.chkAllowDrawing);
+            this.tabProtection.Controls.AddRange(new Control[] {
+            this.chkAskForPassword,
+            this.txtAskForPassword,
+            this.chkShowPassword,
+            this.chkEncryptImages,
+            this.chkMaximumViewTimes,
+            this.nudMaximumViewTimes,
+            this.chkMaximumPrintTimes,
+            this.nudMaximumPrintTimes,
+            this.chkMaximumReadingTime,
+            this.nudMaxReadingHours,
+            this.nudMaxReadingMinutes,
+            this.nudMaxReadingSeconds,
+            this.chkExpireAfter,
+            this.nudExpireAfterDays,
+            this.nudExpireAfterHours,
+            this.nudExpireAfterMinutes,
+            this.nudExpireAfterSeconds,
+            this.chkAllowViewFullscreen,
+            this.chkAllowCopyScreen,
+            this.chkAllowSaveImage,
+            this.chkAllowViewDocumentProperties,
+            this.chkAllowPrint,
+            this.chkAllowExportImages,
+            this.chkAllowDrawing});
             this.tabProtection.Padding = new Padding(3);
             this.tabProtection.Text = "Protection";
             this.tabProtection.UseVisualStyleBackColor = true;
@@ -670,23 +675,24 @@ namespace ConvertPowerpointToEXE4dots
             this.chkAllowDrawing.AutoSize = true;
             this.chkAllowDrawing.Location = new Point(500, 162);
             this.chkAllowDrawing.Text = "Allow Drawing";
-            this.tabRestrictions.Controls.Add(this.label12);
-            this.tabRestrictions.Controls.Add(this.dpViewFromDate);
-            this.tabRestrictions.Controls.Add(this.label13);
-            this.tabRestrictions.Controls.Add(this.dpViewToDate);
-            this.tabRestrictions.Controls.Add(this.label14);
-            this.tabRestrictions.Controls.Add(this.dpViewFromTime);
-            this.tabRestrictions.Controls.Add(this.label15);
-            this.tabRestrictions.Controls.Add(this.dpViewToTime);
-            this.tabRestrictions.Controls.Add(this.chkViewUsernames);
-            this.tabRestrictions.Controls.Add(this.txtViewUsernames);
-            this.tabRestrictions.Controls.Add(this.chkViewDomainNames);
-            this.tabRestrictions.Controls.Add(this.txtViewDomainNames);
-            this.tabRestrictions.Controls.Add(this.chkViewComputerNames);
-            this.tabRestrictions.Controls.Add(this.txtViewComputerNames);
-            this.tabRestrictions.Controls.Add(this.chkViewMachineSignature);
-            this.tabRestrictions.Controls.Add(this.txtViewMachineSignatures);
-            this.tabRestrictions.Controls.Add(this.btnViewMachineSignatures);
+            this.tabRestrictions.Controls.AddRange(new Control[] {
+            this.label12,
+            this.dpViewFromDate,
+            this.label13,
+            this.dpViewToDate,
+            this.label14,
+            this.dpViewFromTime,
+            this.label15,
+            this.dpViewToTime,
+            this.chkViewUsernames,
+            this.txtViewUsernames,
+            this.chkViewDomainNames,
+            this.txtViewDomainNames,
+            this.chkViewComputerNames,
+            this.txtViewComputerNames,
+            this.chkViewMachineSignature,
+            this.txtViewMachineSignatures,
+            this.btnViewMachineSignatures});
             this.tabRestrictions.Padding = new Padding(3);
             this.tabRestrictions.Text = "View Restrictions";
             this.tabRestrictions.UseVisualStyleBackColor = true;
@@ -756,17 +762,18 @@ namespace ConvertPowerpointToEXE4dots
             this.btnViewMachineSignatures.Size = new Size(185, 23);
             this.btnViewMachineSignatures.Text = "Get Machine Signature";
             this.btnViewMachineSignatures.Click += new System.EventHandler(this.btnViewMachineSignatures_Click);
-            this.tabLogo.Controls.Add(this.label16);
-            this.tabLogo.Controls.Add(this.txtLogoText);
-            this.tabLogo.Controls.Add(this.btnLogoFont);
-            this.tabLogo.Controls.Add(this.btnLogoFontColor);
-            this.tabLogo.Controls.Add(this.label17);
-            this.tabLogo.Controls.Add(this.panelLogoPosition);
-            this.tabLogo.Controls.Add(this.label18);
-            this.tabLogo.Controls.Add(this.nudLogoOffsetX);
-            this.tabLogo.Controls.Add(this.label19);
-            this.tabLogo.Controls.Add(this.nudLogoOffsetY);
-            this.tabLogo.Controls.Add(this.picLogo);
+            this.tabLogo.Controls.AddRange(new Control[] {
+            this.label16,
+            this.txtLogoText,
+            this.btnLogoFont,
+            this.btnLogoFontColor,
+            this.label17,
+            this.panelLogoPosition,
+            this.label18,
+            this.nudLogoOffsetX,
+            this.label19,
+            this.nudLogoOffsetY,
+            this.picLogo});
             this.tabLogo.Padding = new Padding(3);
             this.tabLogo.Text = "Logo Text";
             this.tabLogo.UseVisualStyleBackColor = true;
@@ -787,15 +794,16 @@ namespace ConvertPowerpointToEXE4dots
             this.label17.AutoSize = true;
             this.label17.Location = new Point(10, 53);
             this.label17.Text = "Position :";
-            this.panelLogoPosition.Controls.Add(this.rd1);
-            this.panelLogoPosition.Controls.Add(this.radioButton1);
-            this.panelLogoPosition.Controls.Add(this.radioButton2);
-            this.panelLogoPosition.Controls.Add(this.radioButton3);
-            this.panelLogoPosition.Controls.Add(this.radioButton4);
-            this.panelLogoPosition.Controls.Add(this.radioButton5);
-            this.panelLogoPosition.Controls.Add(this.radioButton6);
-            this.panelLogoPosition.Controls.Add(this.radioButton7);
-            this.panelLogoPosition.Controls.Add(this.radioButton8);
+            this.panelLogoPosition.Controls.AddRange(new Control[] {
+            this.rd1,
+            this.radioButton1,
+            this.radioButton2,
+            this.radioButton3,
+            this.radioButton4,
+            this.radioButton5,
+            this.radioButton6,
+            this.radioButton7,
+            this.radioButton8});
             this.panelLogoPosition.Location = new Point(100, 45);
             this.panelLogoPosition.Size = new Size(96, 96);
             this.rd1.Location = new Point(6, 6);
@@ -852,27 +860,28 @@ namespace ConvertPowerpointToEXE4dots
             this.picLogo.Location = new Point(300, 45);
             this.picLogo.Size = new Size(480, 260);
             this.picLogo.SizeMode = PictureBoxSizeMode.Normal;
-            this.tabWatermark.Controls.Add(this.label20);
-            this.tabWatermark.Controls.Add(this.txtWatermarkImage);
-            this.tabWatermark.Controls.Add(this.btnWatermarkImage);
-            this.tabWatermark.Controls.Add(this.btnWatermarkImageClear);
-            this.tabWatermark.Controls.Add(this.label21);
-            this.tabWatermark.Controls.Add(this.nudWatermarkSize);
-            this.tabWatermark.Controls.Add(this.tbWatermarkSize);
-            this.tabWatermark.Controls.Add(this.label22);
-            this.tabWatermark.Controls.Add(this.nudWatermarkWidth);
-            this.tabWatermark.Controls.Add(this.label23);
-            this.tabWatermark.Controls.Add(this.nudWatermarkHeight);
-            this.tabWatermark.Controls.Add(this.label24);
-            this.tabWatermark.Controls.Add(this.nudWatermarkOpacity);
-            this.tabWatermark.Controls.Add(this.tbWatermarkOpacity);
-            this.tabWatermark.Controls.Add(this.label25);
-            this.tabWatermark.Controls.Add(this.panelWatermarkPosition);
-            this.tabWatermark.Controls.Add(this.label26);
-            this.tabWatermark.Controls.Add(this.nudWatermarkOffsetX);
-            this.tabWatermark.Controls.Add(this.label27);
-            this.tabWatermark.Controls.Add(this.nudWatermarkOffsetY);
-            this.tabWatermark.Controls.Add(this.picWatermark);
+            this.tabWatermark.Controls.AddRange(new Control[] {
+            this.label20,
+            this.txtWatermarkImage,
+            this.btnWatermarkImage,
+            this.btnWatermarkImageClear,
+            this.label21,
+            this.nudWatermarkSize,
+            this.tbWatermarkSize,
+            this.label22,
+            this.nudWatermarkWidth,
+            this.label23,
+            this.nudWatermarkHeight,
+            this.label24,
+            this.nudWatermarkOpacity,
+            this.tbWatermarkOpacity,
+            this.label25,
+            this.panelWatermarkPosition,
+            this.label26,
+            this.nudWatermarkOffsetX,
+            this.label27,
+            this.nudWatermarkOffsetY,
+            this.picWatermark});
             this.tabWatermark.Padding = new Padding(3);
             this.tabWatermark.Text = "Watermark";
             this.tabWatermark.UseVisualStyleBackColor = true;
@@ -937,15 +946,16 @@ namespace ConvertPowerpointToEXE4dots
             this.label25.AutoSize = true;
             this.label25.Location = new Point(10, 173);
             this.label25.Text = "Position :";
-            this.panelWatermarkPosition.Controls.Add(this.radioButton9);
-            this.panelWatermarkPosition.Controls.Add(this.radioButton10);
-            this.panelWatermarkPosition.Controls.Add(this.radioButton11);
-            this.panelWatermarkPosition.Controls.Add(this.radioButton12);
-            this.panelWatermarkPosition.Controls.Add(this.radioButton13);
-            this.panelWatermarkPosition.Controls.Add(this.radioButton14);
-            this.panelWatermarkPosition.Controls.Add(this.radioButton15);
-            this.panelWatermarkPosition.Controls.Add(this.radioButton16);
-            this.panelWatermarkPosition.Controls.Add(this.radioButton17);
+            this.panelWatermarkPosition.Controls.AddRange(new Control[] {
+            this.radioButton9,
+            this.radioButton10,
+            this.radioButton11,
+            this.radioButton12,
+            this.radioButton13,
+            this.radioButton14,
+            this.radioButton15,
+            this.radioButton16,
+            this.radioButton17});
             this.panelWatermarkPosition.Location = new Point(100, 165);
             this.panelWatermarkPosition.Size = new Size(96, 96);
             this.radioButton9.Location = new Point(6, 6);
@@ -1002,21 +1012,22 @@ namespace ConvertPowerpointToEXE4dots
             this.picWatermark.Location = new Point(420, 45);
             this.picWatermark.Size = new Size(360, 260);
             this.picWatermark.SizeMode = PictureBoxSizeMode.Zoom;
-            this.tabBranding.Controls.Add(this.label28);
-            this.tabBranding.Controls.Add(this.txtEXEIcon);
-            this.tabBranding.Controls.Add(this.btnBrowseEXEIcon);
-            this.tabBranding.Controls.Add(this.btnClearEXEIcon);
-            this.tabBranding.Controls.Add(this.picEXEIcon);
-            this.tabBranding.Controls.Add(this.chkShowSplashScreen);
-            this.tabBranding.Controls.Add(this.txtSplashScreenText);
-            this.tabBranding.Controls.Add(this.btnSplashScreenFontColor);
-            this.tabBranding.Controls.Add(this.btnSplashScreenBackColor);
-            this.tabBranding.Controls.Add(this.label29);
-            this.tabBranding.Controls.Add(this.txtMessageStart);
-            this.tabBranding.Controls.Add(this.label30);
-            this.tabBranding.Controls.Add(this.txtMessageExit);
-            this.tabBranding.Controls.Add(this.label31);
-            this.tabBranding.Controls.Add(this.txtAboutBox);
+            this.tabBranding.Controls.AddRange(new Control[] {
+            this.label28,
+            this.txtEXEIcon,
+            this.btnBrowseEXEIcon,
+            this.btnClearEXEIcon,
+            this.picEXEIcon,
+            this.chkShowSplashScreen,
+            this.txtSplashScreenText,
+            this.btnSplashScreenFontColor,
+            this.btnSplashScreenBackColor,
+            this.label29,
+            this.txtMessageStart,
+            this.label30,
+            this.txtMessageExit,
+            this.label31,
+            this.txtAboutBox});
             this.tabBranding.Padding = new Padding(3);
             this.tabBranding.Text = "Branding";
             this.tabBranding.UseVisualStyleBackColor = true;
