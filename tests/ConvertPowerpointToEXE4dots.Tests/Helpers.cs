@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using ConvertPowerpointToEXE4dots;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ConvertPowerpointToEXE4dots.Tests
+{
+    static class Helpers
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, Any).Invoke(target, args);
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, Any).GetValue(target);
+        }
+
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "pptexe-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>A .pptx holding one text a slide.</summary>
+        public static string MakePptx(string path, params string[] slides)
+        {
+            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            {
+                Action<string, string> write = (name, text) => { using (StreamWriter w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write(text); };
+                write("ppt/presentation.xml", "<p:presentation xmlns:p='http://schemas.openxmlformats.org/presentationml/2006/main' xmlns:r='http://schemas.openxmlformats.org/officeDocument/2006/relationships'><p:sldIdLst>"
+                    + string.Concat(slides.Select((s, i) => "<p:sldId r:id='rId" + i + "'/>")) + "</p:sldIdLst><p:sldSz cx='2540000' cy='1905000'/></p:presentation>");
+                write("ppt/_rels/presentation.xml.rels", "<Relationships xmlns='http://schemas.openxmlformats.org/package/2006/relationships'>"
+                    + string.Concat(slides.Select((s, i) => "<Relationship Id='rId" + i + "' Target='slides/slide" + i + ".xml'/>")) + "</Relationships>");
+                for (int i = 0; i < slides.Length; i++)
+                    write("ppt/slides/slide" + i + ".xml", "<p:sld xmlns:p='http://schemas.openxmlformats.org/presentationml/2006/main' xmlns:a='http://schemas.openxmlformats.org/drawingml/2006/main'><a:p><a:t>" + slides[i] + "</a:t></a:p></p:sld>");
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// Closes each modal window that opens while a test waits in a message loop, after noting
+        /// its texts; <paramref name="answer"/> may fill it in and choose its result first.
+        /// </summary>
+        public static List<string> AnswerDialogs(Action<Form> answer = null)
+        {
+            List<string> shown = new List<string>();
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    shown.Add(Texts(f));
+                    if (answer != null)
+                        answer(f);
+                    if (f.Visible)
+                        f.Close();
+                }
+            };
+            timer.Start();
+            return shown;
+        }
+
+        static string Texts(Control c)
+        {
+            return c.Text + "\n" + string.Join("\n", c.Controls.Cast<Control>().Select(Texts));
+        }
+
+        public static frmMain OpenMainWindow()
+        {
+            frmMain form = new frmMain();
+            form.Show();
+            return form;
+        }
+    }
+}
