@@ -80,6 +80,10 @@ namespace ConvertPowerpointToEXE4dots.Tests
 
         public static frmMain OpenMainWindow()
         {
+            // Under the test host the program's folder is the host's: what the build puts beside
+            // the program goes there too.
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith("pk.dat") || f.EndsWith(".manifest") || Path.GetFileName(f).Contains("mt.exe") || Path.GetFileName(f).StartsWith("ffmpeg")))
+                File.Copy(file, Path.Combine(Application.StartupPath, Path.GetFileName(file)), true);
             frmMain form = new frmMain();
             form.Show();
             return form;
