@@ -5,6 +5,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using ConvertPowerpointToEXE4dots.Properties;
 using Xunit;
@@ -25,7 +26,7 @@ namespace ConvertPowerpointToEXE4dots.Tests
                 Type project = slideshow.GetType("EXESlideshow.Project");
                 object result = project.GetMethod(method).Invoke(Activator.CreateInstance(project, true), args);
                 Image image = result as Image;
-                return image != null ? image.Width + "x" + image.Height : (string)result;
+                return image != null ? image.Width + "x" + image.Height + " " + ((Bitmap)image).GetPixel(0, 0).Name : (string)result;
             }
         }
 
@@ -45,7 +46,7 @@ namespace ConvertPowerpointToEXE4dots.Tests
 
         static frmMain PrepareConversion(string output, params string[] documents)
         {
-            Settings.Default.Reset();
+            ResetSettings();
             Settings.Default.MsgWordVisible = false;
             Settings.Default.ShowMessageOnSucess = false;
             frmMain form = OpenMainWindow();
@@ -79,6 +80,87 @@ namespace ConvertPowerpointToEXE4dots.Tests
             Process show = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(output, "a.exe") + "\"") { UseShellExecute = false });
             Assert.True(show.WaitForExit(30000));
             Assert.Equal(0, show.ExitCode);
+        }
+    
+        [Fact]
+        public void ProtectedZipSlideshowHoldsEncryptedMarkedSlidesMusicAndRefusesModificationAndExtraViews()
+        {
+            string folder = NewFolder(), output = Path.Combine(folder, "out");
+            string document = MakePptx(Path.Combine(folder, "a.pptx"), "A1", "A2");
+            File.SetLastWriteTime(document, new DateTime(2020, 1, 2, 3, 4, 5));
+            frmMain form = PrepareConversion(output, document);
+            string watermark = Path.Combine(folder, "red.png");
+            using (Bitmap red = new Bitmap(10, 10))
+            {
+                using (Graphics g = Graphics.FromImage(red))
+                    g.Clear(Color.Red);
+                red.Save(watermark);
+            }
+            Get<TextBox>(form, "txtWatermarkImage").Text = watermark;
+            Settings.Default.WatermarkLogoFilepath = watermark;
+            Get<NumericUpDown>(form, "nudWatermarkWidth").Value = 10;
+            Get<NumericUpDown>(form, "nudWatermarkHeight").Value = 10;
+            Get<TextBox>(form, "txtLogoText").Text = "(c) Tester";
+            Get<CheckBox>(form, "chkEncryptImages").Checked = true;
+            Get<CheckBox>(form, "chkPreventModification").Checked = true;
+            Get<CheckBox>(form, "chkUACAdmin").Checked = true;
+            Get<CheckBox>(form, "chkMaximumViewTimes").Checked = true;
+            Get<CheckBox>(form, "chkKeepLastModificationDate").Checked = true;
+            Get<ComboBox>(form, "cmbBackgroundMusic").Text = MakeWav(Path.Combine(folder, "music.wav"));
+            Get<ComboBox>(form, "cmbVolume").Text = "80%";
+            var shown = AnswerDialogs(f => { if (f is frmOutputFormat) { Get<RadioButton>(f, "rdZIP").Checked = true; Get<Button>(f, "btnOK").PerformClick(); } });
+
+            Call(form, "outputFormatToolStripMenuItem_Click", null, EventArgs.Empty);
+            Call(form, "tsbConvertToEXE_Click", null, EventArgs.Empty);
+            form.Close();
+
+            Assert.True(form.chkZIPSlideshow.Checked);
+            string zip = Path.Combine(output, "a.zip");
+            Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5), File.GetLastWriteTime(zip));
+            ZipFile.ExtractToDirectory(zip, folder);
+            string exe = Path.Combine(folder, "a.exe");
+            Assert.Contains("belbenexAudioBackgroundMusic.wav", Slideshow(exe));
+            // Decrypted, the first slide carries the red watermark in its top left corner.
+            Assert.Equal("266x200 ffff0000", Slideshow(exe, "GetSlide", 0));
+            Assert.Null(Slideshow(exe, "CheckRestrictions"));
+            Assert.Contains("any more times", Slideshow(exe, "CheckRestrictions"));
+
+            byte[] bytes = File.ReadAllBytes(exe);
+            bytes[bytes.Length / 2] ^= 1;
+            File.WriteAllBytes(Path.Combine(folder, "modified.exe"), bytes);
+            Assert.Contains("modified", Slideshow(Path.Combine(folder, "modified.exe"), "CheckRestrictions"));
+        }
+
+        [Fact]
+        public void PatternFromOptionsNamesTheOutputAndPastViewDateIsRefused()
+        {
+            string folder = NewFolder();
+            frmMain form = PrepareConversion(folder, MakePptx(Path.Combine(folder, "a.pptx"), "A1"));
+            Get<DateTimePicker>(form, "dpViewToDate").Value = DateTime.Now.AddDays(-2);
+            Get<DateTimePicker>(form, "dpViewToDate").Checked = true;
+            AnswerDialogs(f => { if (f is frmOptions) { Get<TextBox>(f, "txtPattern").Text = "[FILENAME]-show"; Get<Button>(f, "btnOK").PerformClick(); } });
+
+            Call(form, "outputFilenamePatternToolStripMenuItem_Click", null, EventArgs.Empty);
+            Call(form, "tsbConvertToEXE_Click", null, EventArgs.Empty);
+            form.Close();
+
+            Assert.Equal("[FILENAME]-show", Settings.Default.EXEFilename);
+            Assert.Contains("can't be shown after", Slideshow(Path.Combine(folder, "a-show.exe"), "CheckRestrictions"));
+        }
+
+        static string MakeWav(string path)
+        {
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write(Encoding.ASCII.GetBytes("RIFF"));
+                w.Write(36 + 3200);
+                w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+                w.Write(new int[] { 16, 0x10001, 8000, 16000, 0x100002 }.SelectMany(BitConverter.GetBytes).ToArray());
+                w.Write(Encoding.ASCII.GetBytes("data"));
+                w.Write(3200);
+                w.Write(new byte[3200]);
+            }
+            return path;
         }
     }
 }

@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using ConvertPowerpointToEXE4dots;
+using ConvertPowerpointToEXE4dots.Properties;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -57,7 +59,9 @@ namespace ConvertPowerpointToEXE4dots.Tests
         public static List<string> AnswerDialogs(Action<Form> answer = null)
         {
             List<string> shown = new List<string>();
-            Timer timer = new Timer { Interval = 300 };
+            if (timer != null)
+                timer.Dispose();
+            timer = new Timer { Interval = 300 };
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
@@ -73,9 +77,18 @@ namespace ConvertPowerpointToEXE4dots.Tests
             return shown;
         }
 
+        static Timer timer;
+
         static string Texts(Control c)
         {
             return c.Text + "\n" + string.Join("\n", c.Controls.Cast<Control>().Select(Texts));
+        }
+
+        /// <summary>Every option back to its default (Mono's Settings.Reset keeps the saved ones).</summary>
+        public static void ResetSettings()
+        {
+            foreach (SettingsProperty p in Settings.Default.Properties)
+                Settings.Default[p.Name] = TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
         }
 
         public static frmMain OpenMainWindow()
