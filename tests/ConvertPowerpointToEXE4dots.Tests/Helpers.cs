@@ -66,7 +66,9 @@ namespace ConvertPowerpointToEXE4dots.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
-                    shown.Add(Texts(f));
+                    // Mono's message box draws its text itself and keeps it in this field.
+                    FieldInfo message = f.GetType().GetField("msgbox_text", Any);
+                    shown.Add(Texts(f) + (message != null ? message.GetValue(f) : ""));
                     if (answer != null)
                         answer(f);
                     if (f.Visible)
