@@ -16,6 +16,7 @@ namespace ConvertPowerpointToEXE4dots.Tests
         {
             frmMain form = OpenMainWindow();
             Get<TextBox>(form, "txtWindowTitle").Text = "My show";
+            Get<TextBox>(form, "txtMessageStart").Text = "";
             Get<CheckBox>(form, "chkMaximumViewTimes").Checked = true;
             Get<CheckBox>(form, "chkMaximumReadingTime").Checked = false;
             Get<NumericUpDown>(form, "nudWatermarkOpacity").Value = 40;
@@ -28,6 +29,7 @@ namespace ConvertPowerpointToEXE4dots.Tests
 
             form = OpenMainWindow();
             Assert.Equal("My show", Get<TextBox>(form, "txtWindowTitle").Text);
+            Assert.Equal("", Get<TextBox>(form, "txtMessageStart").Text);
             Assert.True(Get<CheckBox>(form, "chkMaximumViewTimes").Checked);
             Assert.Equal(40, Get<NumericUpDown>(form, "nudWatermarkOpacity").Value);
             Assert.Equal(new DateTime(2030, 5, 6), Get<DateTimePicker>(form, "dpViewToDate").Value.Date);
