@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using ConvertPowerpointToEXE4dots.Properties;
 
@@ -76,7 +77,21 @@ namespace ConvertPowerpointToEXE4dots
             chkEmailSlideshow.Checked = s.EmailSlideshow;
 
             chkAskForPassword.Checked = s.AskForPassword;
-            txtAskForPassword.Text = s.AskForPasswordValue == string.Empty ? "" : EncryptHelper.DecryptString(s.AskForPasswordValue, "YOUR_PASSWORD_ENCRYPTION_KEY");
+            string password = s.AskForPasswordValue;
+            if (password != string.Empty)
+            {
+                try
+                {
+                    password = EncryptHelper.DecryptString(password, "YOUR_PASSWORD_ENCRYPTION_KEY");
+                }
+                catch (CryptographicException)
+                {
+                    // A conversion saves the settings with the password under SaveVariables' key;
+                    // a run that ended without closing the window leaves it so.
+                    password = EncryptHelper.DecryptString(password, "SETTINGS_ENCRYPTION_KEY");
+                }
+            }
+            txtAskForPassword.Text = password;
             txtAskForPassword.UseSystemPasswordChar = !s.ShowAskForPassword;
             chkShowPassword.Checked = s.ShowAskForPassword;
             chkEncryptImages.Checked = s.EncryptImages;

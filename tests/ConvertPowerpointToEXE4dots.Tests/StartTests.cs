@@ -39,5 +39,14 @@ namespace ConvertPowerpointToEXE4dots.Tests
             Assert.Equal("secret", Get<TextBox>(form, "txtAskForPassword").Text);
             form.Close();
         }
+    
+        [Fact]
+        public void PasswordSavedByAConversionWithoutClosingComesBack()
+        {
+            Settings.Default.AskForPasswordValue = EncryptHelper.EncryptString("pw2", "SETTINGS_ENCRYPTION_KEY");
+            frmMain form = OpenMainWindow();
+            Assert.Equal("pw2", Get<TextBox>(form, "txtAskForPassword").Text);
+            form.Close();
+        }
     }
 }
