@@ -1054,10 +1054,12 @@ namespace ConvertPowerpointToEXE4dots
             this.chkShowSplashScreen.Text = "Show Splash Screen :";
             this.txtSplashScreenText.Location = new Point(150, 100);
             this.txtSplashScreenText.Size = new Size(390, 20);
+            this.btnSplashScreenFontColor.ForeColor = Color.Gray;
             this.btnSplashScreenFontColor.Location = new Point(550, 98);
             this.btnSplashScreenFontColor.Size = new Size(110, 23);
             this.btnSplashScreenFontColor.Text = "Text Color";
             this.btnSplashScreenFontColor.Click += new System.EventHandler(this.btnSplashScreenFontColor_Click);
+            this.btnSplashScreenBackColor.ForeColor = Color.Gray;
             this.btnSplashScreenBackColor.Location = new Point(670, 98);
             this.btnSplashScreenBackColor.Size = new Size(110, 23);
             this.btnSplashScreenBackColor.Text = "Back Color";
