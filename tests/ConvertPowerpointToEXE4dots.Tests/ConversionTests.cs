@@ -4,8 +4,11 @@ using System.Drawing;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ConvertPowerpointToEXE4dots.Properties;
 using Xunit;
@@ -132,19 +135,46 @@ namespace ConvertPowerpointToEXE4dots.Tests
         }
 
         [Fact]
-        public void PatternFromOptionsNamesTheOutputAndPastViewDateIsRefused()
+        public void PatternFromOptionsNamesTheOutputWhichIsMailedAndRefusedAfterItsViewDate()
         {
             string folder = NewFolder();
             frmMain form = PrepareConversion(folder, MakePptx(Path.Combine(folder, "a.pptx"), "A1"));
             Get<DateTimePicker>(form, "dpViewToDate").Value = DateTime.Now.AddDays(-2);
             Get<DateTimePicker>(form, "dpViewToDate").Checked = true;
-            AnswerDialogs(f => { if (f is frmOptions) { Get<TextBox>(f, "txtPattern").Text = "[FILENAME]-show"; Get<Button>(f, "btnOK").PerformClick(); } });
+            form.chkZIPSlideshow.Checked = false;
+            Get<CheckBox>(form, "chkEmailSlideshow").Checked = true;
+            AnswerDialogs(f =>
+            {
+                if (f is frmOptions)
+                {
+                    Get<TextBox>(f, "txtPattern").Text = "[FILENAME]-show";
+                    Get<Button>(f, "btnOK").PerformClick();
+                }
+                if (f is frmMailMessage)
+                {
+                    Get<TextBox>(f, "txtFrom").Text = "me@example.com";
+                    Get<TextBox>(f, "txtTo").Text = "you@example.com";
+                    Get<TextBox>(f, "txtSubject").Text = "The show";
+                    Get<TextBox>(f, "txtBody").Text = "Here it is";
+                    f.DialogResult = DialogResult.OK;
+                }
+            });
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 2525);
+            listener.Start();
+            Task<string> mail = Task.Run(() => MailTests.ReceiveOneMessage(listener));
 
             Call(form, "outputFilenamePatternToolStripMenuItem_Click", null, EventArgs.Empty);
             Call(form, "tsbConvertToEXE_Click", null, EventArgs.Empty);
             form.Close();
+            listener.Stop();
 
             Assert.Equal("[FILENAME]-show", Settings.Default.EXEFilename);
+            string message = mail.Result;
+            Assert.Contains("MAIL FROM:<me@example.com>", message);
+            Assert.Contains("RCPT TO:<you@example.com>", message);
+            Assert.Contains("Subject: The show", message);
+            Assert.Contains("Here it is", message);
+            Assert.Contains("a-show.exe", message);
             Assert.Contains("can't be shown after", Slideshow(Path.Combine(folder, "a-show.exe"), "CheckRestrictions"));
         }
 

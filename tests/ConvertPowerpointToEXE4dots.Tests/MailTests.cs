@@ -1,8 +1,6 @@
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
 using Xunit;
 using static ConvertPowerpointToEXE4dots.Tests.Helpers;
 
@@ -11,7 +9,7 @@ namespace ConvertPowerpointToEXE4dots.Tests
     public class MailTests
     {
         /// <summary>Takes one message on the port that App.config names, answering each command.</summary>
-        static string ReceiveOneMessage(TcpListener listener)
+        internal static string ReceiveOneMessage(TcpListener listener)
         {
             using (TcpClient client = listener.AcceptTcpClient())
             using (StreamReader reader = new StreamReader(client.GetStream()))
@@ -38,26 +36,14 @@ namespace ConvertPowerpointToEXE4dots.Tests
         }
 
         [Fact]
-        public void SlideshowIsMailedAsAnAttachmentAndAMissingServerShowsAnError()
+        public void MailWithNoServerListeningShowsAnError()
         {
             string file = Path.Combine(NewFolder(), "show.exe");
             File.WriteAllText(file, "slideshow");
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 2525);
-            listener.Start();
-            Task<string> received = Task.Run(() => ReceiveOneMessage(listener));
-
-            MailMessage.SendEmailMessage(file, "me@example.com", "you@example.com", "Here it is", "The show");
-
-            string message = received.Result;
-            listener.Stop();
-            Assert.Contains("MAIL FROM:<me@example.com>", message);
-            Assert.Contains("RCPT TO:<you@example.com>", message);
-            Assert.Contains("Subject: The show", message);
-            Assert.Contains("Here it is", message);
-            Assert.Contains("show.exe", message);
-
             var shown = AnswerDialogs();
+
             MailMessage.SendEmailMessage(file, "me@example.com", "you@example.com", "Here it is", "The show");
+
             Assert.Contains(shown, s => s.Contains("Error"));
         }
     }
