@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.IO.Compression;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -79,14 +78,11 @@ namespace ConvertPowerpointToEXE4dots.Tests
             string folder = NewFolder();
             string workbook = Path.Combine(folder, "list.xlsx");
             string[] cells = { MakePptx(Path.Combine(folder, "a.pptx"), "A"), "not a path", MakePptx(Path.Combine(folder, "b.pptx"), "B") };
-            using (ZipArchive zip = ZipFile.Open(workbook, ZipArchiveMode.Create))
-            {
-                Action<string, string> write = (name, text) => { using (StreamWriter w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write(text); };
-                write("xl/workbook.xml", "<workbook xmlns='http://schemas.openxmlformats.org/spreadsheetml/2006/main' xmlns:r='http://schemas.openxmlformats.org/officeDocument/2006/relationships'><sheets><sheet name='Sheet1' sheetId='1' r:id='rId1'/></sheets></workbook>");
-                write("xl/_rels/workbook.xml.rels", "<Relationships xmlns='http://schemas.openxmlformats.org/package/2006/relationships'><Relationship Id='rId1' Type='http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet' Target='worksheets/sheet1.xml'/></Relationships>");
-                write("xl/worksheets/sheet1.xml", "<worksheet xmlns='http://schemas.openxmlformats.org/spreadsheetml/2006/main'><sheetData>"
+            WriteZip(workbook,
+                "xl/workbook.xml", "<workbook xmlns='http://schemas.openxmlformats.org/spreadsheetml/2006/main' xmlns:r='http://schemas.openxmlformats.org/officeDocument/2006/relationships'><sheets><sheet name='Sheet1' sheetId='1' r:id='rId1'/></sheets></workbook>",
+                "xl/_rels/workbook.xml.rels", "<Relationships xmlns='http://schemas.openxmlformats.org/package/2006/relationships'><Relationship Id='rId1' Type='http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet' Target='worksheets/sheet1.xml'/></Relationships>",
+                "xl/worksheets/sheet1.xml", "<worksheet xmlns='http://schemas.openxmlformats.org/spreadsheetml/2006/main'><sheetData>"
                     + string.Concat(Array.ConvertAll(cells, c => "<row><c t='inlineStr'><is><t>" + c + "</t></is></c></row>")) + "</sheetData></worksheet>");
-            }
             File.WriteAllText(Path.Combine(folder, "text.xlsx"), "just text");
             frmMain form = OpenMainWindow();
             var shown = AnswerDialogs();

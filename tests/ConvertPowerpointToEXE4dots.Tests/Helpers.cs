@@ -36,19 +36,29 @@ namespace ConvertPowerpointToEXE4dots.Tests
             return folder;
         }
 
-        /// <summary>A .pptx holding one text a slide.</summary>
-        public static string MakePptx(string path, params string[] slides)
+        /// <summary>A ZIP package of the given entries, named and written in turn.</summary>
+        public static void WriteZip(string path, params string[] namesAndTexts)
         {
             using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
             {
-                Action<string, string> write = (name, text) => { using (StreamWriter w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write(text); };
-                write("ppt/presentation.xml", "<p:presentation xmlns:p='http://schemas.openxmlformats.org/presentationml/2006/main' xmlns:r='http://schemas.openxmlformats.org/officeDocument/2006/relationships'><p:sldIdLst>"
-                    + string.Concat(slides.Select((s, i) => "<p:sldId r:id='rId" + i + "'/>")) + "</p:sldIdLst><p:sldSz cx='2540000' cy='1905000'/></p:presentation>");
-                write("ppt/_rels/presentation.xml.rels", "<Relationships xmlns='http://schemas.openxmlformats.org/package/2006/relationships'>"
-                    + string.Concat(slides.Select((s, i) => "<Relationship Id='rId" + i + "' Target='slides/slide" + i + ".xml'/>")) + "</Relationships>");
-                for (int i = 0; i < slides.Length; i++)
-                    write("ppt/slides/slide" + i + ".xml", "<p:sld xmlns:p='http://schemas.openxmlformats.org/presentationml/2006/main' xmlns:a='http://schemas.openxmlformats.org/drawingml/2006/main'><a:p><a:t>" + slides[i] + "</a:t></a:p></p:sld>");
+                for (int i = 0; i < namesAndTexts.Length; i += 2)
+                {
+                    using (StreamWriter w = new StreamWriter(zip.CreateEntry(namesAndTexts[i]).Open()))
+                        w.Write(namesAndTexts[i + 1]);
+                }
             }
+        }
+
+        /// <summary>A .pptx holding one text a slide.</summary>
+        public static string MakePptx(string path, params string[] slides)
+        {
+            WriteZip(path, new[]
+            {
+                "ppt/presentation.xml", "<p:presentation xmlns:p='http://schemas.openxmlformats.org/presentationml/2006/main' xmlns:r='http://schemas.openxmlformats.org/officeDocument/2006/relationships'><p:sldIdLst>"
+                    + string.Concat(slides.Select((s, i) => "<p:sldId r:id='rId" + i + "'/>")) + "</p:sldIdLst><p:sldSz cx='2540000' cy='1905000'/></p:presentation>",
+                "ppt/_rels/presentation.xml.rels", "<Relationships xmlns='http://schemas.openxmlformats.org/package/2006/relationships'>"
+                    + string.Concat(slides.Select((s, i) => "<Relationship Id='rId" + i + "' Target='slides/slide" + i + ".xml'/>")) + "</Relationships>"
+            }.Concat(slides.SelectMany((s, i) => new[] { "ppt/slides/slide" + i + ".xml", "<p:sld xmlns:p='http://schemas.openxmlformats.org/presentationml/2006/main' xmlns:a='http://schemas.openxmlformats.org/drawingml/2006/main'><a:p><a:t>" + s + "</a:t></a:p></p:sld>" })).ToArray());
             return path;
         }
 
@@ -93,12 +103,16 @@ namespace ConvertPowerpointToEXE4dots.Tests
                 Settings.Default[p.Name] = TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
         }
 
-        public static frmMain OpenMainWindow()
+        static Helpers()
         {
             // Under the test host the program's folder is the host's: what the build puts beside
             // the program goes there too.
             foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith("pk.dat") || f.EndsWith(".manifest") || Path.GetFileName(f).Contains("mt.exe") || Path.GetFileName(f).StartsWith("ffmpeg")))
                 File.Copy(file, Path.Combine(Application.StartupPath, Path.GetFileName(file)), true);
+        }
+
+        public static frmMain OpenMainWindow()
+        {
             frmMain form = new frmMain();
             form.Show();
             return form;
