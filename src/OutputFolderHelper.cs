@@ -28,12 +28,15 @@ namespace ConvertPowerpointToEXE4dots
         public static void SaveOutputFolder(string folder)
         {
             ComboBox cmb = frmMain.Instance.cmbOutputDir;
+            object selected = cmb.SelectedItem;
             for (int i = cmb.Items.Count - 1; i >= FirstSavedIndex; i--)
             {
                 if (cmb.Items[i].ToString() == folder)
                     cmb.Items.RemoveAt(i);
             }
             cmb.Items.Insert(FirstSavedIndex, folder);
+            if (selected != null)
+                cmb.SelectedItem = selected;
 
             List<string> folders = new List<string>();
             for (int i = FirstSavedIndex; i < cmb.Items.Count && folders.Count < MaxSavedFolders; i++)

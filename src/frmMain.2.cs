@@ -379,6 +379,7 @@ namespace ConvertPowerpointToEXE4dots
                             int len = (TranslateHelper.Translate("Subfolder") + " : ").Length;
                             string subfolder = oc.Substring(len);
                             ocd = Path.GetDirectoryName(fullfilepath) + @"\" + subfolder;
+                            Directory.CreateDirectory(ocd);
                         }
                         else
                         {

@@ -135,10 +135,10 @@ namespace ConvertPowerpointToEXE4dots.Tests
         }
 
         [Fact]
-        public void PatternFromOptionsNamesTheOutputWhichIsMailedAndRefusedAfterItsViewDate()
+        public void PatternFromOptionsNamesTheOutputInTheEXESubfolderWhichIsMailedAndRefusedAfterItsViewDate()
         {
             string folder = NewFolder();
-            frmMain form = PrepareConversion(folder, MakePptx(Path.Combine(folder, "a.pptx"), "A1"));
+            frmMain form = PrepareConversion("Subfolder : EXE", MakePptx(Path.Combine(folder, "a.pptx"), "A1"));
             Get<DateTimePicker>(form, "dpViewToDate").Value = DateTime.Now.AddDays(-2);
             Get<DateTimePicker>(form, "dpViewToDate").Checked = true;
             form.chkZIPSlideshow.Checked = false;
@@ -175,7 +175,7 @@ namespace ConvertPowerpointToEXE4dots.Tests
             Assert.Contains("Subject: The show", message);
             Assert.Contains("Here it is", message);
             Assert.Contains("a-show.exe", message);
-            Assert.Contains("can't be shown after", Slideshow(Path.Combine(folder, "a-show.exe"), "CheckRestrictions"));
+            Assert.Contains("can't be shown after", Slideshow(Path.Combine(folder, "EXE", "a-show.exe"), "CheckRestrictions"));
         }
 
         static string MakeWav(string path)

@@ -80,14 +80,16 @@ namespace ConvertPowerpointToEXE4dots.Tests
         }
 
         [Fact]
-        public void SavedOutputFolderGoesFirstOnceAndTheListKeepsTen()
+        public void SavedOutputFolderGoesFirstOnceKeepsTheSelectionAndTheListKeepsTen()
         {
             frmMain form = OpenMainWindow();
             for (int i = 0; i < 12; i++)
                 OutputFolderHelper.SaveOutputFolder("/out/" + i);
+            form.cmbOutputDir.SelectedIndex = 4;
             OutputFolderHelper.SaveOutputFolder("/out/5");
 
             Assert.Equal("/out/5", form.cmbOutputDir.Items[4]);
+            Assert.Equal("/out/11", form.cmbOutputDir.SelectedItem);
             Assert.Equal("/out/11", form.cmbOutputDir.Items[5]);
             string[] saved = Settings.Default.OutputFolders.Split(new[] { "|||" }, StringSplitOptions.None);
             Assert.Equal(10, saved.Length);
