@@ -185,6 +185,9 @@ namespace ConvertPowerpointToEXE4dots
         public void AddFile(string filepath)
         {
             dt.Rows.Add(Path.GetFileName(filepath), filepath);
+            // Mono leaves a grid that is filled once shown with no current row, as Windows does not.
+            if (dgFiles.CurrentRow == null)
+                dgFiles.CurrentCell = dgFiles.Rows[0].Cells[0];
         }
 
         /// <summary>

@@ -96,13 +96,16 @@ namespace ConvertPowerpointToEXE4dots.Tests
         }
 
         [Fact]
-        public void GridMenuCopiesThePathAndChangesTheSelection()
+        public void GridMenuAndExploreOutputExploreCopyThePathAndChangeTheSelection()
         {
             frmMain form = OpenMainWindow();
             form.AddFile("/docs/a.pptx");
             form.AddFile("/docs/b.pptx");
+            // Explore Output and the menu's Explore start the shell on the current row's document.
+            Call(form, "btnOpenFolder_Click_1", null, EventArgs.Empty);
             DataGridView grid = Get<DataGridView>(form, "dgFiles");
             grid.CurrentCell = grid.Rows[1].Cells[0];
+            Call(form, "exploreToolStripMenuItem_Click", null, EventArgs.Empty);
 
             Call(form, "copyFullFilePathToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal("/docs/b.pptx", Clipboard.GetText());
