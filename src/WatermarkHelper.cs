@@ -108,6 +108,7 @@ namespace ConvertPowerpointToEXE4dots
                 graphics.DrawImage(img2, destinationPoints, new System.Drawing.Rectangle(0, 0, img2.Width, img2.Height),
                GraphicsUnit.Pixel, imageAtt);
                 graphics.Dispose();
+                imageAtt.Dispose();
 
                 img2.Dispose();
                 return img3;
@@ -210,6 +211,7 @@ namespace ConvertPowerpointToEXE4dots
                 graphics.DrawImage(img2, destinationPoints, new System.Drawing.Rectangle(0, 0, img2.Width, img2.Height),
                GraphicsUnit.Pixel, imageAtt);
                 graphics.Dispose();
+                imageAtt.Dispose();
 
                 img2.Dispose();
                 return img3;

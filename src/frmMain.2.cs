@@ -214,6 +214,7 @@ namespace ConvertPowerpointToEXE4dots
             Properties.Settings.Default.KeepLastModificationDate = chkKeepLastModificationDate.Checked;
             Properties.Settings.Default.ShowMessageOnSucess = showMessageOnSucessToolStripMenuItem.Checked;
 
+            bool Started = false;
             try
             {
                 if (dgFiles.Rows.Count == 0)
@@ -247,6 +248,7 @@ namespace ConvertPowerpointToEXE4dots
                     return;
                 }
                 FirstOutputDocument = "";
+                Started = true;
 
                 OperationStopped = false;
                 OperationPaused = false;
@@ -290,11 +292,11 @@ namespace ConvertPowerpointToEXE4dots
                     frmProgress.Instance.Close();
                 EnableDisableForm(true);
                 this.Cursor = null;
-                if (OperationStopped)
+                if (Started && OperationStopped)
                 {
                     Module.ShowMessage("Operation Stopped !");
                 }
-                else
+                else if (Started)
                 {
                     #region end message
                     if (Err != string.Empty)
@@ -311,7 +313,7 @@ namespace ConvertPowerpointToEXE4dots
                 }
 
                 #region Email Slideshow
-                if (chkEmailSlideshow.Checked)
+                if (Started && chkEmailSlideshow.Checked)
                 {
                     frmMailMessage f2 = new frmMailMessage();
                     if (f2.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -320,7 +322,7 @@ namespace ConvertPowerpointToEXE4dots
                     }
                 }
                 #endregion
-                if (exploreFirstOutputDocumentToolStripMenuItem.Checked)
+                if (Started && exploreFirstOutputDocumentToolStripMenuItem.Checked)
                     if (File.Exists(FirstOutputDocument))
                         ExploreOnFinish();
 

@@ -168,7 +168,7 @@ namespace ConvertPowerpointToEXE4dots
 
         private void frmMain_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Shift)
+            if (e.KeyCode == Keys.ShiftKey)
             {
                 ucVideoImage.SelectingShiftImages = false;
             }
@@ -476,6 +476,7 @@ namespace ConvertPowerpointToEXE4dots
                 Image img = Image.FromFile(txtWatermarkImage.Text);
                 Width = (decimal)img.Width;
                 Height = (decimal)img.Height;
+                img.Dispose();
             }
             catch
             {
@@ -518,6 +519,7 @@ namespace ConvertPowerpointToEXE4dots
                 Image img = Image.FromFile(txtWatermarkImage.Text);
                 Width = (decimal)img.Width;
                 Height = (decimal)img.Height;
+                img.Dispose();
             }
             catch
             {
@@ -583,6 +585,7 @@ namespace ConvertPowerpointToEXE4dots
                         Icon ico = Icon.FromHandle(bit.GetHicon());
 
                         Bitmap p = ico.ToBitmap();
+                        img.Dispose();
                         picEXEIcon.Image = p;
                     }
                 }

@@ -263,6 +263,7 @@ namespace ConvertPowerpointToEXE4dots
                     // e.g. "tmpA1.tmp" becomes "tmpA1.tmp.jpg".
                     string tempOutputFilename = System.IO.Path.GetTempFileName() + System.IO.Path.GetExtension(imagefilepath);
                     frmOptions.SaveImageForRotateEXIF(tempOutputFilename, img);
+                    img.Dispose();
                     imagefilepath = tempOutputFilename;
                 }
                 if (Settings.Default.LogoText.Trim() != string.Empty)
@@ -271,6 +272,7 @@ namespace ConvertPowerpointToEXE4dots
                     img = LogoTextWriter.AddLogoText(img, Settings.Default.LogoText, Settings.Default.LogoPosition, Settings.Default.LogoOffsetX, Settings.Default.LogoOffsetY);
                     string tempOutputFilename = System.IO.Path.GetTempFileName() + System.IO.Path.GetExtension(imagefilepath);
                     frmOptions.SaveImageForRotateEXIF(tempOutputFilename, img);
+                    img.Dispose();
                     imagefilepath = tempOutputFilename;
                 }
                 // The stages run in a fixed order: rotate, logo text, watermark, then encryption.
@@ -279,9 +281,12 @@ namespace ConvertPowerpointToEXE4dots
                 if (Settings.Default.WatermarkLogoFilepath.Trim() != string.Empty)
                 {
                     Image img = Image.FromFile(imagefilepath);
+                    Image source = img;
                     img = WatermarkHelper.AddWatermark((Bitmap)img, Settings.Default.WatermarkLogoPosition, Settings.Default.WatermarkLogoWidth, Settings.Default.WatermarkLogoHeight, Settings.Default.WatermarkLogoOpacity, Settings.Default.WatermarkLogoOffsetX, Settings.Default.WatermarkLogoOffsetY, Settings.Default.WatermarkLogoFilepath);
                     string tempOutputFilename = System.IO.Path.GetTempFileName() + System.IO.Path.GetExtension(imagefilepath);
                     frmOptions.SaveImageForRotateEXIF(tempOutputFilename, img);
+                    img.Dispose();
+                    source.Dispose();
                     imagefilepath = tempOutputFilename;
                 }
                 //Check if we should encrypt image
@@ -409,6 +414,7 @@ namespace ConvertPowerpointToEXE4dots
             ZipFile zip = new ZipFile(System.IO.Path.Combine(Application.StartupPath, "pk.dat"));
             zip.Password = "YOUR_PACKAGE_PASSWORD";
             zip.ExtractAll(Module.TempFolder);
+            zip.Dispose();
         }
 
         private void CompressZIPPackage()
@@ -563,6 +569,7 @@ namespace ConvertPowerpointToEXE4dots
                 ZipFile zip = new ZipFile(zipfilename);
                 zip.AddFile(exeoutputfilename, ".");
                 zip.Save();
+                zip.Dispose();
             }
             else
             {

@@ -176,6 +176,14 @@ namespace ConvertPowerpointToEXE4dots.Tests
             Assert.Contains("Here it is", message);
             Assert.Contains("a-show.exe", message);
             Assert.Contains("can't be shown after", Slideshow(Path.Combine(folder, "EXE", "a-show.exe"), "CheckRestrictions"));
+
+            // With no document the warning ends the job: no success, no mail.
+            form = PrepareConversion(folder);
+            Get<CheckBox>(form, "chkEmailSlideshow").Checked = true;
+            var shown = AnswerDialogs();
+            Call(form, "tsbConvertToEXE_Click", null, EventArgs.Empty);
+            form.Close();
+            Assert.Contains("Please add a Document first !", Assert.Single(shown));
         }
 
         static string MakeWav(string path)

@@ -25,6 +25,9 @@ namespace ConvertPowerpointToEXE4dots.Tests
             Get<Button>(form, "btnSplashScreenBackColor").BackColor = Color.FromArgb(10, 20, 30);
             Get<ComboBox>(form, "cmbBackgroundMusic").Text = "/music/one.mp3";
             Get<TextBox>(form, "txtAskForPassword").Text = "secret";
+            com.tortetro.ucVideoImage.SelectingShiftImages = true;
+            Call(form, "frmMain_KeyUp", form, new KeyEventArgs(Keys.ShiftKey));
+            Assert.False(com.tortetro.ucVideoImage.SelectingShiftImages);
             form.Close();
 
             form = OpenMainWindow();
