@@ -11,7 +11,7 @@ namespace ConvertPowerpointToEXE4dots
     /// </summary>
     class OutputFolderHelper
     {
-        const int FirstSavedIndex = 4;
+        public const int FirstSavedIndex = 4;
         const int MaxSavedFolders = 10;
 
         public static void LoadOutputFolders()

@@ -17,16 +17,14 @@ namespace ConvertPowerpointToEXE4dots
 
                 System.Drawing.Image i2 = System.Drawing.Image.FromFile(filepath);
 
-                float ilratio = (float)i2.Width / (float)i2.Height;
+                float ilratio = (float)i2.Width / i2.Height;
 
                 int width = i2.Width;
                 int height = i2.Height;
 
                 float ratio = isize / 100.0f;
-                float numer = (float)width;
-                float numer2 = (ratio * numer);
-                width = (int)numer2;
-                height = (int)((float)width / ilratio);
+                width = (int)(ratio * width);
+                height = (int)(width / ilratio);
 
                 if (main_img.Width < 2 || main_img.Height < 2 || width < 2 || height < 2)
                 {
@@ -83,7 +81,7 @@ namespace ConvertPowerpointToEXE4dots
                 x += xoffset;
                 y += yoffset;
 
-                float transparency = (float)(opacity / 100.0f);
+                float transparency = opacity / 100.0f;
 
                 float[][] matrixItems ={ 
                                            new float[] {1, 0, 0, 0, 0},
@@ -186,7 +184,7 @@ namespace ConvertPowerpointToEXE4dots
                 x += xoffset;
                 y += yoffset;
 
-                float transparency = (float)(opacity / 100.0f);
+                float transparency = opacity / 100.0f;
 
                 float[][] matrixItems ={ 
                                            new float[] {1, 0, 0, 0, 0},

@@ -345,8 +345,8 @@ namespace ConvertPowerpointToEXE4dots
 
                     txtWatermarkImage.Text = ofd.FileName;
                     nudWatermarkSize.Value = 100;
-                    nudWatermarkWidth.Value = (decimal)img.Width;
-                    nudWatermarkHeight.Value = (decimal)img.Height;
+                    nudWatermarkWidth.Value = img.Width;
+                    nudWatermarkHeight.Value = img.Height;
                     Properties.Settings.Default.WatermarkLogoFilepath = ofd.FileName;
 
                     UpdateLogoWatermark();
@@ -383,7 +383,7 @@ namespace ConvertPowerpointToEXE4dots
                 Image img = Image.FromFile(txtWatermarkImage.Text);
 
                 //create a color matrix object 
-                float opacity = (float)(float)nudWatermarkOpacity.Value / 100;
+                float opacity = (float)nudWatermarkOpacity.Value / 100;
                 // This is the identity matrix except for alpha, which is multiplied by opacity. An
                 // opacity of 50 gives 0.5, so a fully opaque pixel (alpha 255) is drawn at about
                 // 128.
@@ -474,8 +474,8 @@ namespace ConvertPowerpointToEXE4dots
             try
             {
                 Image img = Image.FromFile(txtWatermarkImage.Text);
-                Width = (decimal)img.Width;
-                Height = (decimal)img.Height;
+                Width = img.Width;
+                Height = img.Height;
                 img.Dispose();
             }
             catch
@@ -517,8 +517,8 @@ namespace ConvertPowerpointToEXE4dots
             try
             {
                 Image img = Image.FromFile(txtWatermarkImage.Text);
-                Width = (decimal)img.Width;
-                Height = (decimal)img.Height;
+                Width = img.Width;
+                Height = img.Height;
                 img.Dispose();
             }
             catch
@@ -641,7 +641,7 @@ namespace ConvertPowerpointToEXE4dots
                 OutputFolderHelper.SaveOutputFolder(fbd.SelectedPath);
                 
                 //enable "The following folder"
-                cmbOutputDir.SelectedIndex = 4;
+                cmbOutputDir.SelectedIndex = OutputFolderHelper.FirstSavedIndex;
             }
         }
 
@@ -695,12 +695,12 @@ namespace ConvertPowerpointToEXE4dots
 
                     FullFilename = Path.Combine(OutputFolder, txtEXEFilename.Text.Replace("[FILENAME]", Path.GetFileNameWithoutExtension(Filepath)) + ".exe");
                 }
-                else if (Instance.cmbOutputDir.Text.ToString().StartsWith(TranslateHelper.Translate("Subfolder") + " : "))
+                else if (Instance.cmbOutputDir.Text.StartsWith(TranslateHelper.Translate("Subfolder") + " : "))
                 {
                     // Example: a document C:\docs\a.ppt, the choice "Subfolder : out" and the
                     // pattern "[FILENAME]" give C:\docs\out\a.exe.
                     int SubfolderStrLen = (TranslateHelper.Translate("Subfolder") + " : ").Length;
-                    string Sub = Instance.cmbOutputDir.Text.ToString().Substring(SubfolderStrLen);
+                    string Sub = Instance.cmbOutputDir.Text.Substring(SubfolderStrLen);
                     FullFilename = Path.Combine(
                         Path.GetDirectoryName(Filepath) + "\\" + Sub,
                         txtEXEFilename.Text.Replace("[FILENAME]", Path.GetFileNameWithoutExtension(Filepath)) + ".exe"

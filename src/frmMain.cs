@@ -246,8 +246,7 @@ namespace ConvertPowerpointToEXE4dots
             string csproj = System.IO.File.ReadAllText(projFilepath);
 
             // Insertion point just past the first closing ItemGroup of the template, found once on
-            // the unmodified text. Every generated ItemGroup is spliced in there as one block at
-            // line 343.
+            // the unmodified text. Every generated ItemGroup is spliced in there as one block.
             int idx = csproj.IndexOf("</ItemGroup>") + "</ItemGroup>".Length;
             string addtext = "";
             for (int i = 0; i < imgFilepaths.Count; i++)
@@ -351,10 +350,9 @@ namespace ConvertPowerpointToEXE4dots
                     // branch.
                     if (bgvolumeTxt.IndexOf("%") > 0)
                     {
-                        bgvolumeTxt = bgvolumeTxt.Replace("%", "");;
+                        bgvolumeTxt = bgvolumeTxt.Replace("%", "");
                         decimal bgvolume = decimal.Parse(bgvolumeTxt.Replace (",","."), new System.Globalization.CultureInfo("en-US"));
-                        decimal num2 = 100;
-                        decimal num = bgvolume / num2;
+                        decimal num = bgvolume / 100;
                         // decimal.ToString uses the current culture, so a decimal comma is turned
                         // back into a dot for ffmpeg.
                         arguments += "volume=" + num.ToString().Replace(",", ".");
