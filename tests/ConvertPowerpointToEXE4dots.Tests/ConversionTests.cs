@@ -123,6 +123,8 @@ namespace ConvertPowerpointToEXE4dots.Tests
             ZipFile.ExtractToDirectory(zip, folder);
             string exe = Path.Combine(folder, "a.exe");
             Assert.Contains("belbenexAudioBackgroundMusic.wav", Slideshow(exe));
+            // Run as Administrator: mt.exe embedded the manifest that asks for it.
+            Assert.Contains("requireAdministrator", Encoding.UTF8.GetString(File.ReadAllBytes(exe)));
             // Decrypted, the first slide carries the red watermark in its top left corner.
             Assert.Equal("266x200 ffff0000", Slideshow(exe, "GetSlide", 0));
             Assert.Null(Slideshow(exe, "CheckRestrictions"));
