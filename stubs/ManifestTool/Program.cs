@@ -32,10 +32,7 @@ name.Entries.Add(new ResourceData(0u, new DataSegment(File.ReadAllBytes(manifest
 ResourceDirectory type = new ResourceDirectory(ResourceType.Manifest);
 type.Entries.Add(name);
 image.Resources.InsertOrReplaceEntry(type);
-using (MemoryStream built = new MemoryStream())
-{
-    image.ToPEFile(new ManagedPEFileBuilder()).Write(built);
-    File.WriteAllBytes(target, built.ToArray());
-}
+// The image was read from a copy in memory, so the EXE can be written over directly.
+image.ToPEFile(new ManagedPEFileBuilder()).Write(target);
 Console.WriteLine("mt: " + manifest + " embedded in " + target);
 return 0;
